@@ -72,10 +72,11 @@ namespace turtle1.Tests
       public void EachLetterEndsWhereItsStrokesLead()
       {
           var letters = new turtleRun();
+          var left = 0;
           foreach(var (draw, right, down) in new (Action<int, int>, double, double)[] { (letters.LetP, 50, 0), (letters.LetA, 121.5, 2.6), (letters.letN, 50, 0), (letters.letD, 10, -20) })
           {
-              draw(100, 300);
-              Assert.Equal(100 + right, Turtle.X, 1);
+              draw(left += 120, 300);
+              Assert.Equal(left + right, Turtle.X, 1);
               Assert.Equal(300 + down, Turtle.Y, 1);
           }
       }
