@@ -7,8 +7,8 @@ namespace turtle1
           var letters = new turtleRun();
           letters.LetP(80, 290);
           letters.LetA(150, 290);
-          letters.letN(292, 290);
-          letters.letD(362, 290);
+          letters.LetN(292, 290);
+          letters.LetD(362, 290);
           letters.LetA(432, 290);
       }
   }

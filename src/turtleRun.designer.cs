@@ -35,7 +35,7 @@ namespace turtle1
           Turtle.Angle = 0;
       }
 
-      public void letN(int xStart, int yStart)
+      public void LetN(int xStart, int yStart)
       {
          Turtle.X = xStart;
          Turtle.Y = yStart;
@@ -51,7 +51,7 @@ namespace turtle1
          Turtle.Move(100);
       }
 
-      public void letD(int xStart, int yStart)
+      public void LetD(int xStart, int yStart)
       {
          Turtle.X = xStart;
          Turtle.Y = yStart;

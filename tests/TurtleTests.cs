@@ -73,7 +73,7 @@ namespace turtle1.Tests
       {
           var letters = new turtleRun();
           var left = 0;
-          foreach(var (draw, right, down) in new (Action<int, int>, double, double)[] { (letters.LetP, 50, 0), (letters.LetA, 121.5, 2.6), (letters.letN, 50, 0), (letters.letD, 10, -20) })
+          foreach(var (draw, right, down) in new (Action<int, int>, double, double)[] { (letters.LetP, 50, 0), (letters.LetA, 121.5, 2.6), (letters.LetN, 50, 0), (letters.LetD, 10, -20) })
           {
               draw(left += 120, 300);
               Assert.Equal(left + right, Turtle.X, 1);
