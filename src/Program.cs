@@ -12,7 +12,7 @@ namespace turtle1
 
           Turtle.PenUp();
           GraphicsWindow.BackgroundColor = "Yellow";
-          var rnd = new System.Random();
+          var rnd = new Random();
 
           GraphicsWindow.BrushColor = "Red";
           var target = Shapes.AddRectangle(10, 10);
